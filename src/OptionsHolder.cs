@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class OptionsHolder : MonoBehaviour {
+
+	 
+	void SettingsClick()
+	{
+		
+		
+	}
+	
+	void RateClick()
+	{
+		
+		
+	}
+	
+	void ShareClick()
+	{
+		
+	
+	}
+	
+	void CloseClick()	
+	{
+	}
+}

@@ -1,0 +1,113 @@
+using UnityEngine.UI;
+using UnityEngine;
+
+/// <summary>
+/// The step button cycles a counter from 0 up to 10, then wraps to -5, and maps each value to a
+/// fixed pitch on this object's AudioSource.
+/// </summary>
+public class PitchController : MonoBehaviour {
+	AudioSource myAudioSource;
+	public AudioClip myAudioClip;
+	public Text myText;
+	int textInt;
+	GameObject pitchC;
+	int index;
+	void Start () {
+		myText.text = textInt.ToString ();
+		myAudioSource = GetComponent<AudioSource> ();
+	}
+
+	public void PitchBtn(){
+		textInt = textInt + 1;
+		myText.text = textInt.ToString ();
+		// Wraps after 10. Example: 10 plus 1 gives 11, which shows -5 and sets pitch 0.4.
+		if (textInt == 11) {
+			textInt = -5;
+			myText.text = textInt.ToString ();
+		}
+
+		GameObject[] gameobjects = GameObject.FindGameObjectsWithTag ("SoundTag");
+		for (int i = 0; i < gameobjects.Length; i++) {
+			gameobjects [i] = gameobjects [i].GetComponent<GameObject> ();
+			Debug.Log ("jordan");
+		}
+		Debug.Log ("gameobjects::" + gameobjects.Length);
+
+		// The clip starts before the pitch changes below. That pitch applies only to sounds played
+		// later.
+		myAudioSource.PlayOneShot (myAudioClip, 1f);
+		if (textInt == 0) {
+			myAudioSource.pitch = 1f;
+		}
+		if (textInt == 1) {
+			myAudioSource.pitch = 1.2f;
+			Debug.Log ("Play");
+		}
+		if (textInt == 2) {
+			myAudioSource.pitch = 1.3f;
+		}
+		if (textInt == 3) {
+			myAudioSource.pitch = 1.4f;
+		}
+		if (textInt == 4) {
+			myAudioSource.pitch = 1.6f;
+		}
+		if (textInt == 5) {
+			myAudioSource.pitch = 1.8f;
+		}
+		if (textInt == 6) {
+			myAudioSource.pitch = 2f;
+		}
+		if (textInt == 7) {
+			myAudioSource.pitch = 2.2f;
+		}
+		if (textInt == 8) {
+			myAudioSource.pitch = 2.4f;
+		}
+		if (textInt == 9) {
+			myAudioSource.pitch = 2.6f;
+		}
+		if (textInt == 10) {
+			myAudioSource.pitch = 3f;
+		}
+		if (textInt == -5) {
+			myAudioSource.pitch = 0.4f;
+		}
+		if (textInt == -4) {
+			myAudioSource.pitch = 0.5f;
+		}
+		if (textInt == -3) {
+			myAudioSource.pitch = 0.6f;
+		}
+		if (textInt == -2) {
+			myAudioSource.pitch = 0.8f;
+		}
+		if (textInt == -1) {
+			myAudioSource.pitch = 0.9f;
+		}
+	}
+
+	/// <summary>
+	/// Only shows the counter and wraps 11 to -5. It sets no pitch.
+	/// </summary>
+	public void AutoSetPitch(){
+		myText.text = textInt.ToString ();
+		if (textInt == 11) {
+			textInt = -5;
+			myText.text = textInt.ToString ();
+		}
+	}
+
+	/// <summary>
+	/// Only step 1 changes the pitch here. Other values update the label only.
+	/// </summary>
+	public void PitchBtn_1(){
+		textInt = textInt + 1;
+		AutoSetPitch ();
+
+		if (textInt == 1) {
+			myAudioSource.pitch = 1.2f;
+			Debug.Log ("pitch change");
+		}
+	}
+}

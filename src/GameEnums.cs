@@ -11,7 +11,7 @@ public class GameEnums : MonoBehaviour {
 	public static string isRateme = "israteme";//is rate me implement or not
 	public static string isShare = "isshare";//is share implement or not
 	public static string ispagecount="ispagecount";//count the number of page
-	public static string AudioSave;
+	public static string AudioSave = "AudioSave";
 	// Use this for initialization
 	void Start () {
 		Debug.Log("gameenum");

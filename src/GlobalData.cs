@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 public class GlobalData : MonoBehaviour {
 	//Music Number record;
-	public static Dictionary<int,int> MyMusicRecord;
+	public static Dictionary<int,int> MyMusicRecord = new Dictionary<int,int>();
 	// Use this for initialization
 	void Start () {
 	}

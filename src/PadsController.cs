@@ -632,7 +632,7 @@ public class PadsController : MonoBehaviour {
 			// When playValue is the last index, the last step is armed and the menu is restored at
 			// once, while that step's sound is still pending. For example, with 3 steps SkipCamera
 			// runs as step 2 is armed.
-			if (adclipdelay.Count == playValue+1) {
+			if (i == playValue && adclipdelay.Count == playValue+1) {
 				SkipCamera ();
 				return;
 

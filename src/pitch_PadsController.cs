@@ -418,8 +418,7 @@ public class Pitch_PadsController : MonoBehaviour {
                 myAudiosource[19].Play();
                 if (iRecord)
                 {
-                    // This pad stores 9, not 20, so on replay this tap plays as pad 9.
-                    presentClipNum = 9;
+                    presentClipNum = 20;
                     adclip.Add(presentClipNum);
                     adclipdelay.Add(delayValue);
 
@@ -505,8 +504,8 @@ public class Pitch_PadsController : MonoBehaviour {
   			if (i == playValue) {
   				print (adclip.Count + "adclip.Count");
   				print (adclip [i]);
-  				// Only pad numbers 1 to 18 have a branch here. For numbers 19 to 24, the clip does
-  				// not play and lessdelay is not called, so playback stops at that event.
+  				// Pad numbers outside 1 to 24 have no branch: the clip does not play and lessdelay
+  				// is not called, so playback stops at that event.
   				if (adclip [i] == 1) {
                     myAudiosource[0].clip = soundsToPlay[0];
                     myAudiosource[0].Play ();
@@ -520,8 +519,7 @@ public class Pitch_PadsController : MonoBehaviour {
                     lessdelay ();
   				}
   				if (adclip [i] == 3) {
-  				    // This branch plays whatever clip source 2 already holds, because it does not
-  				    // assign one first.
+  				    myAudiosource[2].clip = soundsToPlay[2];
   				    myAudiosource[2].Play();
                     lessdelay ();
   				}
@@ -598,6 +596,36 @@ public class Pitch_PadsController : MonoBehaviour {
   				if (adclip [i] == 18) {
   				    myAudiosource[17].clip = soundsToPlay[17];
                     myAudiosource[17].Play();
+                    lessdelay ();
+  				}	
+  				if (adclip [i] == 19) {
+  				    myAudiosource[18].clip = soundsToPlay[18];
+                    myAudiosource[18].Play();
+                    lessdelay ();
+  				}	
+  				if (adclip [i] == 20) {
+  				    myAudiosource[19].clip = soundsToPlay[19];
+                    myAudiosource[19].Play();
+                    lessdelay ();
+  				}	
+  				if (adclip [i] == 21) {
+  				    myAudiosource[20].clip = soundsToPlay[20];
+                    myAudiosource[20].Play();
+                    lessdelay ();
+  				}	
+  				if (adclip [i] == 22) {
+  				    myAudiosource[21].clip = soundsToPlay[21];
+                    myAudiosource[21].Play();
+                    lessdelay ();
+  				}	
+  				if (adclip [i] == 23) {
+  				    myAudiosource[22].clip = soundsToPlay[22];
+                    myAudiosource[22].Play();
+                    lessdelay ();
+  				}	
+  				if (adclip [i] == 24) {
+  				    myAudiosource[23].clip = soundsToPlay[23];
+                    myAudiosource[23].Play();
                     lessdelay ();
   				}	
   				playValue++;

@@ -73,7 +73,7 @@ namespace UnityEngine
 		}
 
 		/// <summary>The enabled components of type T on active objects.</summary>
-		public static IEnumerable<T> Live<T>() where T : Behaviour
+		public static T[] Live<T>() where T : Behaviour
 		{
 			return objects.Where(o => o.activeSelf).SelectMany(o => o.components.ToArray()).OfType<T>().Where(b => b.enabled).ToArray();
 		}
@@ -82,7 +82,7 @@ namespace UnityEngine
 		{
 			frameCount++;
 			time = frameCount * (double)Time.deltaTime;
-			MonoBehaviour[] live = Live<MonoBehaviour>().ToArray();
+			MonoBehaviour[] live = Live<MonoBehaviour>();
 			foreach (MonoBehaviour b in live)
 			{
 				Wake(b);
@@ -312,20 +312,15 @@ namespace UnityEngine
 			Engine.Invoke(this, methodName, time);
 		}
 
-		public Coroutine StartCoroutine(IEnumerator routine)
+		public void StartCoroutine(IEnumerator routine)
 		{
 			Engine.StartCoroutine(this, routine);
-			return new Coroutine();
 		}
 
 		public static void print(object message)
 		{
 			Debug.Log(message);
 		}
-	}
-
-	public class Coroutine
-	{
 	}
 
 	/// <summary>
@@ -425,10 +420,10 @@ namespace UnityEngine
 
 		public override string ToString()
 		{
-			return "(" + Text(x) + ", " + Text(y) + ", " + Text(z) + ")";
+			return "(" + Format(x) + ", " + Format(y) + ", " + Format(z) + ")";
 		}
 
-		static string Text(float f)
+		static string Format(float f)
 		{
 			return ((float)Math.Round(f, 2) + 0f).ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}

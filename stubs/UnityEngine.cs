@@ -58,6 +58,7 @@ namespace UnityEngine
 			foreach (GameObject o in objects)
 			{
 				o.destroyed = true;
+				o.components.ForEach(c => c.destroyed = true);
 			}
 			objects.Clear();
 			invokes.Clear();
@@ -109,7 +110,7 @@ namespace UnityEngine
 				AsyncOperation wait = co.routine.Current as AsyncOperation;
 				if (wait == null || wait.isDone)
 				{
-					Step(co.owner, co.routine);
+					Step(co.routine);
 				}
 			}
 			foreach (MonoBehaviour b in Live<MonoBehaviour>().Where(b => b.started))
@@ -165,10 +166,10 @@ namespace UnityEngine
 		internal static void StartCoroutine(MonoBehaviour owner, IEnumerator routine)
 		{
 			coroutines.Add((owner, routine));
-			Step(owner, routine);
+			Step(routine);
 		}
 
-		static void Step(MonoBehaviour owner, IEnumerator routine)
+		static void Step(IEnumerator routine)
 		{
 			if (!routine.MoveNext())
 			{

@@ -495,13 +495,14 @@ public class Pitch_PadsController : MonoBehaviour {
 
     
     /// <summary>
-    /// Plays only the event at index playValue, then advances playValue. The loop just finds that
-    /// index; it never plays more than one event per call. Once playValue reaches adclip.Count
-    /// nothing plays and the chain of calls ends.
+    /// Advances playValue, then plays the event it pointed at. The loop just finds that index; it
+    /// never plays more than one event per call. Once playValue reaches adclip.Count nothing plays
+    /// and the chain of calls ends.
     /// </summary>
     public void Playaudio(){
   		for (int i = 0; i < adclip.Count; i++) {
   			if (i == playValue) {
+  				playValue++;
   				print (adclip.Count + "adclip.Count");
   				print (adclip [i]);
   				// Pad numbers outside 1 to 24 have no branch: the clip does not play and lessdelay
@@ -509,8 +510,8 @@ public class Pitch_PadsController : MonoBehaviour {
   				if (adclip [i] == 1) {
                     myAudiosource[0].clip = soundsToPlay[0];
                     myAudiosource[0].Play ();
-  					// Loads the wait before the next event. playValue is incremented afterwards,
-  					// so this reads the gap stored for the event just played.
+  					// Loads the wait before the next event. playValue is already advanced, so
+  					// this reads the gap stored for the next event.
   					lessdelay ();
   				}
   				if (adclip [i] == 2) {
@@ -628,7 +629,6 @@ public class Pitch_PadsController : MonoBehaviour {
                     myAudiosource[23].Play();
                     lessdelay ();
   				}	
-  				playValue++;
   				break;
   			}
   		}

@@ -38,11 +38,14 @@ public class PitchTests : Play
 	public void J17_PitchPadsPlayAndReplayTheSavedSlots()
 	{
 		int[] pads = { 3, 19, 20, 21, 22, 23, 24, 1 };
-		Start("DPM", new[] { "GameController.RecordClick" }.Concat(pads.Select(n => "PadsController.Pad" + n)).Concat(new[] { "PadsController.savedata" }).ToArray());
+		int[] taps = Frames(Start("DPM", new[] { "GameController.RecordClick" }.Concat(pads.SelectMany((n, i) => new[] { "PadsController.Pad" + n, "wait " + (i * 3 % 7) })).Concat(new[] { "PadsController.savedata" }).ToArray()));
 
 		Restart();
-		string replay = Start("Pitch", "Pitch_PadsController.getalldata 1", "wait 30");
+		string replay = Start("Pitch", "Pitch_PadsController.getalldata 1", "wait 60");
 		Assert.Equal(pads.Select(n => "PitchPad" + n + " plays pad" + n + " at pitch 1"), Sounds(replay));
+		// A stored gap of n frames fires n + 1 frames after the step before, as on the pad screen.
+		int[] frames = Frames(replay);
+		Assert.Equal(taps.Skip(1).Select((f, i) => f - taps[i] + 1), frames.Skip(1).Select((f, i) => f - frames[i]));
 		string played = Run(Enumerable.Range(1, 24).Select(n => "Pitch_PadsController.Pad" + n).ToArray());
 		Assert.Equal(Enumerable.Range(1, 24).Select(n => "PitchPad" + n + " plays pad" + n + " at pitch 1"), Sounds(played));
 

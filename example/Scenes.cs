@@ -115,6 +115,7 @@ public static class Scenes
 		PadsController pads = Obj("PadsController").AddComponent<PadsController>();
 		pads.recordBtn = Button("RecordBtn");
 		Button("PlayBtn");
+		Obj("Volume Slider").AddComponent<Slider>();
 		pads.soundsToPlay = new AudioClip[24];
 		pads.myAudiosource = new AudioSource[24];
 		for (int i = 0; i < 24; i++)

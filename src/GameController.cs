@@ -57,7 +57,7 @@ public class GameController : MonoBehaviour {
 		recordBtn = GameObject.Find("RecordBtn").GetComponent<Image>();
 		playBtn = GameObject.Find("PlayBtn").GetComponent<Image>();
 		
-		if(volumeSlider)
+		if(!volumeSlider)
 		{
 			volumeSlider = GameObject.Find("Volume Slider").GetComponent<Slider>();
 		}

@@ -795,11 +795,13 @@ public class PadsController : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Leaves playback at once. Clearing iPlay stops delaydec from firing any pending step.
+	/// Leaves playback at once. Clearing iPlay stops delaydec from firing any pending step, and
+	/// cancelling a pending lessdelay keeps it from arming the next one.
 	/// </summary>
 	public void SkipBtnClick()
 	{
 		SkipCamera ();
 		iPlay = false;
+		CancelInvoke ("lessdelay");
 	}
 }

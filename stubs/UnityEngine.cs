@@ -163,6 +163,11 @@ namespace UnityEngine
 			invokes.Add((owner, method, time + delay));
 		}
 
+		internal static void CancelInvoke(MonoBehaviour owner, string method)
+		{
+			invokes.RemoveAll(i => i.owner == owner && i.method == method);
+		}
+
 		internal static void StartCoroutine(MonoBehaviour owner, IEnumerator routine)
 		{
 			coroutines.Add((owner, routine));
@@ -311,6 +316,11 @@ namespace UnityEngine
 		public void Invoke(string methodName, float time)
 		{
 			Engine.Invoke(this, methodName, time);
+		}
+
+		public void CancelInvoke(string methodName)
+		{
+			Engine.CancelInvoke(this, methodName);
 		}
 
 		public void StartCoroutine(IEnumerator routine)

@@ -37,7 +37,7 @@ public class PadsController : MonoBehaviour {
 	public int saveValue9;
 	public int saveValue10;
 
-	public UnityEngine.UI.Text[] songText;
+	public Text[] songText;
 	/// <summary>
 	/// The slot number last passed to getalldata, 1 to 10 when called from the song list.
 	/// </summary>
@@ -49,7 +49,7 @@ public class PadsController : MonoBehaviour {
 
 		}
 		clickOnDrums = true;
-		mee = (this);
+		mee = this;
 		iRecord = false;
 		isaved = false;
 		Input.multiTouchEnabled = true;

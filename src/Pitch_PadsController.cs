@@ -1,6 +1,6 @@
 using UnityEngine;
-using System. Collections;
-using System. Collections. Generic;
+using System.Collections;
+using System.Collections.Generic;
 using UnityEngine.UI;
 
 
@@ -660,8 +660,8 @@ public class Pitch_PadsController : MonoBehaviour {
   		}
   		PlayerPrefs.SetInt (GameEnums.AudioSave, unitIndex);
   		Debug.Log ("Save data with Name 'Save" + unitIndex + "' and its length" + adclipArr.Length);
-  		PlayerPrefsX.SetIntArray ("Save" + (unitIndex), adclipArr);
-  		PlayerPrefsX.SetIntArray ("Savedelay" + (unitIndex), adclipArrdelay);
+  		PlayerPrefsX.SetIntArray ("Save" + unitIndex, adclipArr);
+  		PlayerPrefsX.SetIntArray ("Savedelay" + unitIndex, adclipArrdelay);
 
   		// The lists are cleared only after both arrays are written, so the next recording starts
   		// empty.
@@ -676,15 +676,15 @@ public class Pitch_PadsController : MonoBehaviour {
   	/// </summary>
   	public void getalldata (int index) {
   		playIndex = index;
-  		int[] myArr = PlayerPrefsX.GetIntArray ("Save" + (playIndex));
-  		Debug.Log ("myArr Length" + myArr.Length + "Name " + "Save" + playIndex + " id" + (playIndex));
+  		int[] myArr = PlayerPrefsX.GetIntArray ("Save" + playIndex);
+  		Debug.Log ("myArr Length" + myArr.Length + "Name " + "Save" + playIndex + " id" + playIndex);
   		adclip = new List<int> ();
   		for (int i = 0; i < myArr.Length; i++) {
   			adclip.Add (myArr [i]);
   		}
-  		int[] myArrdelay = PlayerPrefsX.GetIntArray ("Savedelay" + (playIndex));
+  		int[] myArrdelay = PlayerPrefsX.GetIntArray ("Savedelay" + playIndex);
 
-  		Debug.Log ("myArr Length" + myArrdelay.Length + "Name " + "Savedelay" + (playIndex));
+  		Debug.Log ("myArr Length" + myArrdelay.Length + "Name " + "Savedelay" + playIndex);
   		adclipdelay = new List<int> ();
   		for (int i = 0; i < myArrdelay.Length; i++) {
   			adclipdelay.Add (myArrdelay [i]);

@@ -216,7 +216,7 @@ public void PlayClicked()
 		PadsController.mee.clickOnDrums = false;
 	}
 
-	void EnableBackgroundCliks()
+	void EnableBackgroundClicks()
 	{
 		PadsController.mee.clickOnDrums = true;
 	}
@@ -246,12 +246,12 @@ public void PlayClicked()
 		CallLFAd ();
 		iTween.ScaleTo(savedSoundHolder_UI, iTween.Hash("x", 0, "y", 0, "time", 0.1f, "delay", 0, "easetype",iTween.EaseType.easeInQuart,"islocal",true));
 		
-		SavedSongs_UiTween.mee.SavedSoungButtonsBack();
+		SavedSongs_UiTween.mee.SavedSongsButtonsBack();
 		SavedSoundsHolder.mee.ActiveAllSoundPlayButtons();
 		// Closing saved sounds clears the play flag and gives pad clicks back.
 		PadsController.mee.iPlay = false;
 		Debug.Log("iplay is::" + PadsController.mee.iPlay);
-		EnableBackgroundCliks();
+		EnableBackgroundClicks();
 	}
 	
 	

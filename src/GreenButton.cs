@@ -9,7 +9,7 @@ using UnityEngine.EventSystems;
 	public class GreenButton : MonoBehaviour, IPointerDownHandler {
 		
 
-	    AudioSource myAudioSource1;
+	    AudioSource myAudioSource;
 		public int clickValue;
 	    public static GreenButton mee;
 	    public AudioClip whiteSound;
@@ -18,12 +18,12 @@ using UnityEngine.EventSystems;
 	    {
 		    
 	        mee = this;
-	        myAudioSource1 = GetComponent<AudioSource>();
+	        myAudioSource = GetComponent<AudioSource>();
 	    }
 		
 		public void GreenBtnClick()
 		{
-			myAudioSource1.Play();
+			myAudioSource.Play();
 		}
 		
 	    public void OnPointerDown(PointerEventData eventData)

@@ -41,9 +41,9 @@ public class LoadGameScript : MonoBehaviour {
 	
 	void LoadNextScene()
     {
-        StartCoroutine(loadLEvelTest());
+        StartCoroutine(LoadLevelAsync());
     }
-    IEnumerator loadLEvelTest()
+    IEnumerator LoadLevelAsync()
     {
         // With no levelName, nothing loads, _async stays null and the screen stays at 0 %.
         if (levelName == string.Empty)

@@ -26,7 +26,7 @@ public class MenuCamera : MonoBehaviour {
 	float xDiff,yDiff;
     float xOffset,yOffset1;
     float touchRightLimit, touchLeftLimit;
-	float tempXDiff;
+	float lastXDiff;
 	
 	float response = 2.0f;
 	
@@ -128,7 +128,7 @@ public class MenuCamera : MonoBehaviour {
                 xDiff = Input.mousePosition.x - initialPos.x;
                 if(xDiff != 0)
                 {
-                    tempXDiff = xDiff;
+                    lastXDiff = xDiff;
                 }
                 yDiff =  Input.mousePosition.y - initialPos.y;
                 // Resetting initialPos every frame makes the diffs per-frame deltas, not totals
@@ -166,8 +166,8 @@ public class MenuCamera : MonoBehaviour {
         if(!isSingleTouchEnabled && _rotateAround)
         {
 			// After release, xOffset becomes ±0.1 (0.05 × 2) in the direction of the last nonzero
-			// horizontal drag. If there was never a drag (tempXDiff 0), the drift is negative.
-			if(tempXDiff>0)
+			// horizontal drag. If there was never a drag (lastXDiff 0), the drift is negative.
+			if(lastXDiff>0)
 			{
 				xDiff = 0.05f;
 			}

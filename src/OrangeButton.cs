@@ -7,7 +7,7 @@ using UnityEngine.EventSystems;
 /// </summary>
 public class OrangeButton : MonoBehaviour, IPointerDownHandler
 {
-    AudioSource myAudioSource1;
+    AudioSource myAudioSource;
     public int clickValue;
     public static OrangeButton mee;
     public AudioClip whiteSound;
@@ -17,14 +17,14 @@ public class OrangeButton : MonoBehaviour, IPointerDownHandler
     {
 		
         mee = this;
-        myAudioSource1 = GetComponent<AudioSource>();
+        myAudioSource = GetComponent<AudioSource>();
 
     }
 
 
 	public void OrangeBtnClick()
 	{
-		        myAudioSource1.Play();
+		        myAudioSource.Play();
 	}
 	
     public void OnPointerDown(PointerEventData eventData)

@@ -497,14 +497,14 @@ public class PadsController : MonoBehaviour {
 	/// save goes to 1.
 	/// </summary>
 	public void savedata(){
-		int[] dataArray1 = new int[adclip.Count];
+		int[] adclipArr = new int[adclip.Count];
 		for (int index = 0; index < adclip.Count; index++) {
-			dataArray1 [index] = adclip [index];
+			adclipArr [index] = adclip [index];
 		}
 
-		int[] dataArray2 = new int[adclipdelay.Count];
+		int[] adclipArrdelay = new int[adclipdelay.Count];
 		for (int index = 0; index < adclipdelay.Count; index++) {
-			dataArray2 [index] = adclipdelay [index];
+			adclipArrdelay [index] = adclipdelay [index];
 		}
 
 		unitIndex=PlayerPrefs.GetInt(GameEnums.AudioSave,0);
@@ -525,8 +525,8 @@ public class PadsController : MonoBehaviour {
 
 
 
-		PlayerPrefsX.SetIntArray ("Save" +unitIndex, dataArray1);
-		PlayerPrefsX.SetIntArray ("Savedelay" + unitIndex, dataArray2);
+		PlayerPrefsX.SetIntArray ("Save" +unitIndex, adclipArr);
+		PlayerPrefsX.SetIntArray ("Savedelay" + unitIndex, adclipArrdelay);
 		// Clearing both lists lets the next recording start empty. The arrays above already hold
 		// copies.
 		adclipdelay.Clear ();
@@ -597,17 +597,17 @@ public class PadsController : MonoBehaviour {
 	/// </summary>
 	public void getalldata(int index){
 		playIndex = index;
-		int[] gotData1 = PlayerPrefsX.GetIntArray ("Save" +playIndex);
+		int[] adclipArr = PlayerPrefsX.GetIntArray ("Save" +playIndex);
 		adclip = new List<int> ();
-		for (int index1 = 0; index1 < gotData1.Length; index1++) {
-			adclip.Add (gotData1 [index1]);
+		for (int i = 0; i < adclipArr.Length; i++) {
+			adclip.Add (adclipArr [i]);
 
 		}
 
-		int[] gotData2 = PlayerPrefsX.GetIntArray ("Savedelay" +playIndex);
+		int[] adclipArrdelay = PlayerPrefsX.GetIntArray ("Savedelay" +playIndex);
 		adclipdelay = new List<int> ();
-		for (int index2 = 0; index2 < gotData2.Length; index2++) {
-			adclipdelay.Add (gotData2 [index2]);
+		for (int i = 0; i < adclipArrdelay.Length; i++) {
+			adclipdelay.Add (adclipArrdelay [i]);
 
 
 		}

@@ -22,7 +22,7 @@ public static SavedSongs_UiTween mee;
 		}
 	}
 
-	public void SavedSoungButtonsBack(){
+	public void SavedSongsButtonsBack(){
 		for(int i = 0; i < savedSongsButtons.Length; i++){
 			iTween.ScaleTo(savedSongsButtons[i], iTween.Hash("x", 0, "y", 0, "time", 0.1f, "delay", 0,
 			                                   "easetype", iTween.EaseType.linear,"islocal", true));

@@ -22,8 +22,7 @@ public class Pitch_PadsController : MonoBehaviour {
     public bool isaved;
     public GameObject recordBtn;
     /// <summary>
-    /// Static, so SavedSoundsHolder reads it through PadsController.unitIndex. It holds the slot (1
-    /// to 10) last written by savedata.
+    /// The slot (1 to 10) last written by savedata.
     /// </summary>
     public static int unitIndex;
     public bool clickOnDrums;
@@ -49,8 +48,7 @@ public class Pitch_PadsController : MonoBehaviour {
     void Start()
     {
         clickOnDrums = true;
-        // The pause handlers reach the controller through PadsController.mee, so this must be set
-        // before any pause button is pressed.
+        // mee is set only here, so it is null until this Start has run.
         mee = this;
         iRecord = false;
         isaved = false;
